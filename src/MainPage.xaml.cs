@@ -24,7 +24,7 @@ namespace FuturesMultipleWindows_Demo
                 window.Width = 500;
                 window.Height = 500;
                 window.Title = "This Window Come From Native Button!";
-                window.Content =  new FirstChildWindow_From();
+                window.Content = BuildWindowContents(window);
                 // Setting Visibility to Visible is what shows the window; the size and title are
                 // set before that.
                 window.Visibility = Visibility.Visible;

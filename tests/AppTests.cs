@@ -18,6 +18,12 @@ public class AppTests
         return (Button)Assert.IsType<MainPage>(app.RootVisual).FindName("CreateWindows_BT");
     }
 
+    private static void PressChrome(UIElement chrome)
+    {
+        foreach (string part in new[] { "TitleBar", "LeftResize", "RightResize", "BottomResize", "LeftBottomResize", "RightBottomResize", "CloseButton" })
+            ((UIElement)((WindowsChrome_Form)chrome).FindName(part)).Press();
+    }
+
     [Fact]
     public void InTheBrowserATipIsShown()
     {
@@ -33,5 +39,33 @@ public class AppTests
         button.Click += (s, e) => throw new Exception("say \"hi\"");
         button.Press();
         Assert.StartsWith("throw new Error(\"Unhandled Error in Silverlight Application say 'hi'", this.output.ToString());
+    }
+
+    [Fact]
+    public void EachPressOpensAWindowWhoseChromeMovesResizesAndClosesIt()
+    {
+        Button button = this.Start(true);
+        button.Press();
+        button.Press();
+        Window window = Application.Current.Windows[0], other = Application.Current.Windows[1];
+        foreach (Window opened in Application.Current.Windows)
+        {
+            Assert.Equal((500.0, 500.0, "This Window Come From Native Button!", Visibility.Visible), (opened.Width, opened.Height, opened.Title, opened.Visibility));
+            Assert.Collection(Assert.IsType<Grid>(opened.Content).Children,
+                child => Assert.IsType<FirstChildWindow_From>(child),
+                child => Assert.Same(opened, Assert.IsType<WindowsChrome_Form>(child).ParentWindow));
+        }
+        PressChrome(((Grid)window.Content).Children[1]);
+        string seen = "move\nresize Left\nresize Right\nresize Bottom\nresize BottomLeft\nresize BottomRight\n";
+        Assert.Equal(seen, this.output.ToString().Replace(window.Title + ": ", ""));
+        Assert.Same(other, Assert.Single(Application.Current.Windows));
+    }
+
+    [Fact]
+    public void ChromeWithoutWindowIgnoresPresses()
+    {
+        this.Start(true);
+        PressChrome(new WindowsChrome_Form());
+        Assert.Equal("", this.output.ToString());
     }
 }
