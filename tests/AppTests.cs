@@ -47,6 +47,7 @@ public class AppTests
         Button button = this.Start(true);
         button.Press();
         button.Press();
+        Assert.Equal(2, Application.Current.Windows.Count);
         Window window = Application.Current.Windows[0], other = Application.Current.Windows[1];
         foreach (Window opened in Application.Current.Windows)
         {
