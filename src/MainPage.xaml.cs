@@ -25,10 +25,10 @@ namespace FuturesMultipleWindows_Demo
                 window.Height = 500;
                 window.Title = "This Window Come From Native Button!";
                 window.Content = BuildWindowContents(window);
-                // Setting Visibility to Visible is what shows the window; the size and title are
-                // set before that.
-                window.Visibility = Visibility.Visible;
                 window.WindowStyle = WindowStyle.SingleBorderWindow;
+                // Setting Visibility to Visible is what shows the window; the size, title and style
+                // are set before that.
+                window.Visibility = Visibility.Visible;
             }
             else
                 MessageBox.Show("Please Run Application to OOB Model!", "Tip", MessageBoxButton.OK);

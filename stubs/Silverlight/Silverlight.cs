@@ -93,7 +93,7 @@ namespace System.Windows
         public string Title;
         public FrameworkElement Content;
         public Visibility Visibility = Visibility.Collapsed;
-        public WindowStyle WindowStyle;
+        public WindowStyle WindowStyle { get; set => field = Visibility == Visibility.Visible ? throw new InvalidOperationException() : value; }
 
         public Window() => Application.Current.Windows.Add(this);
         public void Close() => Application.Current.Windows.Remove(this);
@@ -134,7 +134,6 @@ namespace System.Windows.Controls
 {
     public class UserControl : FrameworkElement { }
     public class Grid : Panel { }
-    public class TextBlock : FrameworkElement { }
 
     public class Panel : FrameworkElement
     {
