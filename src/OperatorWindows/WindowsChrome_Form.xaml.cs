@@ -28,7 +28,7 @@ namespace FuturesMultipleWindows_Demo.OperatorWindows
             set
             {
                 parentWindow = value;
-                RealseUpWindow();
+                WireUpWindow();
             }
         }
 
@@ -39,7 +39,7 @@ namespace FuturesMultipleWindows_Demo.OperatorWindows
                 parentWindow.Close();
         }
 
-        public void RealseUpWindow()
+        public void WireUpWindow()
         {
             // With no parent window, no handle responds to the mouse.
             if (parentWindow != null)
