@@ -42,10 +42,10 @@ namespace FuturesMultipleWindows_Demo
         {
             Grid grid = new Grid();
             // Setting ParentWindow wires the resize handles and title bar to this window.
-            WindowsChrome_Form chromes = new WindowsChrome_Form() { ParentWindow = window };
+            WindowsChrome_Form chrome = new WindowsChrome_Form() { ParentWindow = window };
 
             grid.Children.Add(new FirstChildWindow_From());
-            grid.Children.Add(chromes);
+            grid.Children.Add(chrome);
 
             return grid;
             
