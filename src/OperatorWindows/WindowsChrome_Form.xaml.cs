@@ -44,7 +44,7 @@ namespace FuturesMultipleWindows_Demo.OperatorWindows
             // With no parent window, no handle responds to the mouse.
             if (parentWindow != null)
             {
-                this.RightResize.MouseLeftButtonDown += (s, se) =>
+                this.RightResize.MouseLeftButtonDown += (s, ea) =>
                 {
                     parentWindow.DragResize(WindowResizeEdge.Right);
                 };
